@@ -1,0 +1,28 @@
+using UnityEngine;
+
+
+public enum playformType { 
+    mobile_1280_720,
+    mobile_1080_720,
+    PC_1024_768, 
+    PC_800_600 };
+
+/// <summary>
+/// Holds the platform type chosen in the inspector; this class does nothing with it.
+/// </summary>
+public class PlatformSet : MonoBehaviour
+{
+    
+    public playformType type;
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}

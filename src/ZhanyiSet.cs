@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class ZhanyiSet : MonoBehaviour
+{
+    public List<ZhanyiItem> zhanyiItems;
+    public void clear()
+    {
+        foreach (ZhanyiItem item in zhanyiItems)
+        {
+            item.isCurrent = false;
+        }
+    }
+
+    public int max_zhanyi
+    {
+        get
+        {
+            // Returns the index just before the first locked item. That is -1 when item 0 is
+            // locked, and 0 when all are unlocked.
+            for (int i = 0; i < zhanyiItems.Count; i++)
+            {
+                ZhanyiItem item = zhanyiItems[i];
+                if (!item.select_btn_interable)
+                {
+                    return i - 1;
+                }
+            }
+            return 0;
+        }
+    }
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        clear();
+        // Needs ZhanYiManage to exist in the scene.
+        zhanyiItems[FindObjectOfType<ZhanYiManage>().zhanyi_index].isCurrent = true;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}
