@@ -320,7 +320,7 @@ public class BuduiItem : MonoBehaviour
     /// <summary>
     /// If the index hides the slot, the remaining fields are not written.
     /// </summary>
-    public void init(int jianglingIndex, int jianglingLevel, int jianglingExp, int jianglingBing)
+    public void init(int jianglingIndex, int jianglingLevel, int jianglingExp = 0, int jianglingBing = int.MaxValue)
     {
         jiangling_index = jianglingIndex;
         if (!gameObject.activeSelf) return;

@@ -4,6 +4,12 @@ public class GongFang : MonoBehaviour
 {
     public GameObject gong_go, fang_go;
 
+    public static class State
+    {
+        public const int gong = 1;
+        public const int fang = 2;
+    }
+
     public int state
     {
         // 1 shows the attack marker, 2 the defense marker, and any other value hides both.

@@ -201,7 +201,7 @@ public class NeizhengManage : MonoBehaviour {
     List<BuduiItem> paixiu_ramdom(List<BuduiItem> buduiItems) {
         List<BuduiItem> buduiItems2 = new List<BuduiItem>();
         while (buduiItems.Count > 0) {
-            buduiItems2.Add(DORVONIX.ramdonInList(buduiItems, true));
+            buduiItems2.Add(YP.ramdonInList(buduiItems, true));
         }
         return buduiItems2;
     }

@@ -18,6 +18,7 @@ public class NetWorkTime : MonoBehaviour {
 
     public bool debugMode;
     public double adjust_hour = 0;
+    public string url = "http://www.hko.gov.hk/cgi-bin/gts/time5a.pr?a=1";
 
     public static DateTime T1970 { get { return new DateTime(1970, 1, 1); } }
 
@@ -74,7 +75,7 @@ public class NetWorkTime : MonoBehaviour {
     /// </summary>
     /// <returns></returns>
     IEnumerator GetTime() {
-        UnityWebRequest webRequest = UnityWebRequest.Get("http://www.hko.gov.hk/cgi-bin/gts/time5a.pr?a=1");
+        UnityWebRequest webRequest = UnityWebRequest.Get(url);
         yield return webRequest.SendWebRequest();
         if (webRequest.isHttpError || webRequest.isNetworkError) {
             Debug.Log(webRequest.error);

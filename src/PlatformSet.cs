@@ -1,12 +1,6 @@
 using UnityEngine;
 
 
-public enum playformType { 
-    mobile_1280_720,
-    mobile_1080_720,
-    PC_1024_768, 
-    PC_800_600 };
-
 /// <summary>
 /// Holds the platform type chosen in the inspector; this class does nothing with it.
 /// </summary>

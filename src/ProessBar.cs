@@ -13,7 +13,7 @@ public class ProessBar : MonoBehaviour
     }
 
     public int current {
-        get { return int.Parse(DORVONIX.get(current_txt.text, "\\d+", 0)); }
+        get { return int.Parse(YP.get(current_txt.text, "\\d+", 0)); }
         set {
             // Clamped to 0..total, and the fill uses the clamped value, so 45 of 30 shows 30 and a
             // full bar.

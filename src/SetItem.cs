@@ -10,7 +10,7 @@ public class SetItem : MonoBehaviour
     {
         // Key comes from the object's hierarchy path, so renaming or moving the object loses the
         // saved state.
-        get { return "SetItem" + DORVONIX.getGameObjectPath(transform); }
+        get { return "SetItem" + YP.getGameObjectPath(transform); }
     }
 
     public bool state

@@ -109,7 +109,7 @@ public class YP : MonoBehaviour
     public static string hanzi = @"[\u4e00-\u9fa5]+";
 
     // 获取 i 分组中第一次出现匹配项
-    public static string get(string text, string pattern, int i)
+    public static string get(string text, string pattern, int i = 0)
     {
         Regex regex = new Regex(pattern);
         return regex.Match(text).Groups[i].Value;
