@@ -22,3 +22,51 @@ static class Engine
         return go.AddComponent<T>();
     }
 }
+
+/// <summary>The game as the example starts it: the scene that the example builds, run by frames.</summary>
+static class Game
+{
+    public const string Create = "root/Canvas/createRole/CreateRoleManage/";
+
+    /// <summary>A first launch: empty PlayerPrefs and a new scene.</summary>
+    public static void Start(int seed = 1)
+    {
+        Engine.Reset();
+        Host.Seed(seed);
+        GameScene.Build(TimeService.Start());
+    }
+
+    /// <summary>The next launch on the same PlayerPrefs.</summary>
+    public static void Restart()
+    {
+        Host.Clear();
+        GameScene.Build(TimeService.Start());
+    }
+
+    /// <summary>First launch, a typed name and OK: the three generals are deployed a second later.</summary>
+    public static void NewPlayer(int seed = 1)
+    {
+        Start(seed);
+        Host.Run(5);
+        Type(Create + "playerNmae_txt", "刘备");
+        Click(Create + "OK_btn");
+        Host.Run(2);
+    }
+
+    public static T Find<T>(string path) => GameScene.Find(path).GetComponent<T>();
+    public static T Get<T>() where T : Object => Object.FindObjectOfType<T>();
+    public static UIControle UI => Get<Canvas>().GetComponent<UIControle>();
+
+    public static bool Click(string path) => Host.Click(Find<UnityEngine.UI.Button>(path));
+    public static void Type(string path, string text) { Find<UnityEngine.UI.InputField>(path).text = text; }
+
+    /// <summary>What the game prints while it runs, the battle log among it.</summary>
+    public static string Run(float seconds)
+    {
+        System.IO.TextWriter old = System.Console.Out;
+        System.IO.StringWriter output = new System.IO.StringWriter();
+        System.Console.SetOut(output);
+        try { Host.Run(seconds); } finally { System.Console.SetOut(old); }
+        return output.ToString();
+    }
+}
