@@ -176,7 +176,7 @@ public class Jundui : MonoBehaviour {
         return list;
     }
     public bool isExist(int jianglingIndex) {
-        return false;
+        return GetBuduiItems2().Exists(item => item.jiangling_index == jianglingIndex);
     }
 
     /// <summary>

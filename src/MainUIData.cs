@@ -219,8 +219,7 @@ public class MainUIData : MonoBehaviour {
     }
     public int baiyi {
         get {
-            // The getter always returns a fixed value, so the saved amount is never read back.
-            return 99999999;
+            return PlayerPrefs.GetInt(key + "baiyi", 0);
         }
         set {
             // Negative amounts are clamped to 0 before saving.
@@ -231,7 +230,7 @@ public class MainUIData : MonoBehaviour {
     }
     public int huangjin {
         get {
-            return 99999999;
+            return PlayerPrefs.GetInt(key + "huangjin", 0);
         }
         set {
             value = Mathf.Max(0, value);

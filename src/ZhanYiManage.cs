@@ -152,7 +152,7 @@ public class ZhanYiManage : MonoBehaviour
             while (n > 0)
             {
                 BuduiItem budui = difang_JD.addBudui(
-                    YP.ramdon(0, Excel.sheet0.instanse.datas.Count),
+                    YP.ramdon(1, Excel.sheet0.instanse.datas.Count + 1),
                     UnityEngine.Random.Range(min, max),//level
                     0,   //data
                     int.MaxValue

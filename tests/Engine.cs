@@ -57,6 +57,26 @@ static class Game
     public static T Get<T>() where T : Object => Object.FindObjectOfType<T>();
     public static UIControle UI => Get<Canvas>().GetComponent<UIControle>();
 
+    /// <summary>The texts of the popups that MSGManage shows under the Canvas now.</summary>
+    public static System.Collections.Generic.List<string> Popups()
+    {
+        System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
+        Transform canvas = Get<Canvas>().transform;
+        for (int i = 0; i < canvas.childCount; i++)
+        {
+            if (canvas.GetChild(i).GetComponent<MSGManage>() is MSGManage popup) texts.Add(popup.text.text);
+        }
+        return texts;
+    }
+
+    /// <summary>Roster cards by name, with their star counts.</summary>
+    public static System.Collections.Generic.Dictionary<string, int> Roster()
+    {
+        System.Collections.Generic.Dictionary<string, int> cards = new System.Collections.Generic.Dictionary<string, int>();
+        for (int bz = 1; bz <= 4; bz++) foreach (Jiangku_buduiItem card in Get<JiangkuManage>().bingsof(bz)) cards[card.name] = card.starData.total + card.starData.star_10;
+        return cards;
+    }
+
     public static bool Click(string path) => Host.Click(Find<UnityEngine.UI.Button>(path));
     public static void Type(string path, string text) { Find<UnityEngine.UI.InputField>(path).text = text; }
 
