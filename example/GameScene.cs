@@ -162,7 +162,7 @@ public static class GameScene
             fuli[i].zhanYiManage = zhanyi;
             fuli[i].tmpbuduiItem = fuliTmp;
             fuli[i].choujiangPlane = plane;
-            fuli[i].title_txt.text = i >= 4 ? $"{(i - 3) * 100}元宝" : "月卡双倍";
+            fuli[i].title_txt.text = i >= 4 ? $"{(i - 3) * 100}元宝" : new[] { "", "月卡", "月卡双倍", "广告福利" }[i];
             UnityEventTools.AddPersistentListener(daily.oncallback, fuli[i].ondaycallback);
         }
         fuli[1].jiangli_txt.text = "白银100";
@@ -183,8 +183,10 @@ public static class GameScene
 
         // Sound setting.
         SetItem sound = Add<SetItem>("sound", s["set"]);
-        sound.open_state = Fill(Add<BtnState>("open", sound.transform));
-        sound.close_state = Fill(Add<BtnState>("close", sound.transform));
+        sound.open_state = Add<BtnState>("open", sound.transform);
+        sound.open_state.close_go = Txt("close_go", sound.open_state.transform, "×").gameObject;
+        sound.close_state = Add<BtnState>("close", sound.transform);
+        sound.close_state.close_go = Txt("close_go", sound.close_state.transform, "×").gameObject;
         UnityEventTools.AddBoolPersistentListener(Btn("open_btn", sound.transform).onClick, v => sound.state = v, true);
         UnityEventTools.AddBoolPersistentListener(Btn("close_btn", sound.transform).onClick, v => sound.state = v, false);
         battle.soundSet = sound;

@@ -27,8 +27,8 @@ public class FuliItem : MonoBehaviour
 
     public DateTime YueKaTime
     {
-        get { return NetWorkTime.getTime(key + "YueKaTime", new DateTime(1970, 1, 1)); }
-        set { NetWorkTime.saveTime(key + "YueKaTime", value); }
+        get { return NetWorkTime.getTime("FuliItemYueKaTime", new DateTime(1970, 1, 1)); }
+        set { NetWorkTime.saveTime("FuliItemYueKaTime", value); }
     }
 
     public int useYueKaDays
