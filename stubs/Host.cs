@@ -57,7 +57,6 @@ namespace UnityEngine
                 }
                 if (co.done || co.resumeFrame > Scene.frame || co.resumeAt > Time.time + 1e-4f) continue;
                 if (co.waitOp != null && !co.waitOp.isDone) continue;
-                if (co.waitFor != null && !co.waitFor.done) continue;
                 Scene.Step(co);
             }
         }

@@ -31,7 +31,7 @@ namespace UnityEngine
             {
                 foreach (FieldInfo f in t.GetFields(Instance | BindingFlags.DeclaredOnly))
                 {
-                    if (f.IsInitOnly || f.IsNotSerialized) continue;
+                    if (f.IsInitOnly) continue;
                     if (f.IsPublic || f.GetCustomAttribute<SerializeField>() != null) yield return f;
                 }
             }
@@ -214,7 +214,7 @@ namespace UnityEngine
         {
             Coroutine co = new Coroutine { owner = owner };
             if (!owner.gameObject.activeInHierarchy) return co;
-            co.stack.Push(routine);
+            co.routine = routine;
             coroutines.Add(co);
             Step(co);
             return co;
@@ -223,29 +223,13 @@ namespace UnityEngine
         /// <summary>Runs the coroutine to its next wait.</summary>
         internal static void Step(Coroutine co)
         {
-            co.waitOp = null;
-            co.waitFor = null;
-            while (!co.done)
-            {
-                IEnumerator top = co.stack.Peek();
-                bool more = false;
-                Guard(() => more = top.MoveNext());
-                if (co.done) return;
-                if (!more)
-                {
-                    co.stack.Pop();
-                    if (co.stack.Count == 0) { co.done = true; coroutines.Remove(co); return; }
-                    continue;
-                }
-                switch (top.Current)
-                {
-                    case WaitForSeconds w: co.resumeAt = Time.time + w.seconds * 1f; co.resumeFrame = frame + 1; return;
-                    case AsyncOperation op: co.waitOp = op; co.resumeFrame = frame + 1; return;
-                    case Coroutine other: co.waitFor = other; co.resumeFrame = frame + 1; return;
-                    case IEnumerator nested: co.stack.Push(nested); continue;
-                    default: co.resumeAt = 0; co.resumeFrame = frame + 1; return;
-                }
-            }
+            bool more = false;
+            Guard(() => more = co.routine.MoveNext());
+            if (co.done) return;
+            if (!more) { co.done = true; coroutines.Remove(co); return; }
+            co.resumeAt = co.routine.Current is WaitForSeconds w ? Time.time + w.seconds : 0;
+            co.waitOp = co.routine.Current as AsyncOperation;
+            co.resumeFrame = frame + 1;
         }
     }
 }

@@ -119,7 +119,7 @@ namespace UnityEngine
             set => localPosition = _parent == null ? value : value - _parent.position;
         }
 
-        public Transform parent { get => _parent; set => SetParent(value); }
+        public Transform parent => _parent;
 
         public void SetParent(Transform p)
         {
@@ -167,11 +167,10 @@ namespace UnityEngine
     public sealed class Coroutine
     {
         internal MonoBehaviour owner;
-        internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        internal IEnumerator routine;
         internal float resumeAt;
         internal int resumeFrame;
         internal AsyncOperation waitOp;
-        internal Coroutine waitFor;
         internal bool done;
     }
 
@@ -221,7 +220,7 @@ namespace UnityEngine
 
     public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
 
-    public enum RuntimePlatform { WindowsEditor, WindowsPlayer, LinuxPlayer }
+    public enum RuntimePlatform { WindowsPlayer, LinuxPlayer }
 
     public static class Application
     {
@@ -239,7 +238,7 @@ namespace UnityEngine
     {
         public static float timeScale = 1f;
         public static float deltaTime { get; internal set; }
-        public static float time { get; internal set; }
+        internal static float time;
     }
 
     public static class Debug
