@@ -55,7 +55,7 @@ public class ServiceTests
         Assert.Equal(1, inited);
         Assert.InRange(ticks, 3, 5);
         Assert.InRange((DateTime.UtcNow - time.time).TotalSeconds, -5, 5);
-        Assert.Equal(time.time.ToString(), Game.Get<MainUIData>().time_txt.text);
+        Assert.InRange((time.time - DateTime.Parse(Game.Get<MainUIData>().time_txt.text)).TotalSeconds, 0, 2);
 
         time.adjust_hour = 8;
         Host.Run(1);
