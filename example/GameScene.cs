@@ -10,7 +10,7 @@ using UnityEngine.UI;
 /// </summary>
 public static class GameScene
 {
-    public static readonly string[] screens = { "battle", "createRole", "jiangkuManage", "zhanyi", "zhaojiang", "FuliManage", "chongzhi", "set" };
+    static readonly string[] screens = { "battle", "createRole", "jiangkuManage", "zhanyi", "zhaojiang", "FuliManage", "chongzhi", "set" };
 
     public static GameObject Build(string timeUrl)
     {
