@@ -99,6 +99,7 @@ public class ZhanYiManage : MonoBehaviour
         // initDifunJundui must run first, because the message reads zhujiang.
         textControl.addContent($"{mainui.playername}讨伐{difang_JD.zhujiang.jiangling_txt.text}军队，战于{zhanyi_position}，史书记载 {zhanyi}");
         textControl.addContent($"消耗粮食  {liangshiOfZhanYi}");
+        mainui.liangshi -= liangshiOfZhanYi;
 
         if (YP.isTrue(50))
         {

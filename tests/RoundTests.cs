@@ -62,6 +62,19 @@ public class RoundTests
     }
 
     [Fact]
+    public void A_campaign_takes_the_grain_that_it_logs()
+    {
+        Game.NewPlayer();
+        MainUIData main = Game.Get<MainUIData>();
+        main.liangshi = 1000;
+        Game.Get<ZhanYiManage>().init();
+        string line = Game.Get<TextControl>().content_texts.Select(t => t.text).Last(t => t.StartsWith("消耗粮食"));
+        int cost = int.Parse(line.Substring(4).Trim());
+        Assert.True(cost > 0);
+        Assert.Equal((1000 - cost).ToString(), main.liangshi_txt.text);
+    }
+
+    [Fact]
     public void Without_grain_the_loop_fights_no_campaign()
     {
         Game.NewPlayer();
