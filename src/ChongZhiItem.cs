@@ -56,7 +56,7 @@ public class ChongZhiItem : MonoBehaviour
         if (yueKanFuliItem != null)
         {
             // The purchase button is disabled while a monthly card is active.
-            cost_btn.interactable =!yueKanFuliItem.isYueKa;
+            FindObjectOfType<NetWorkTime>().onInited.AddListener(() => cost_btn.interactable =!yueKanFuliItem.isYueKa);
         }
     }
 
