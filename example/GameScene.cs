@@ -172,7 +172,7 @@ public static class GameScene
         UnityEventTools.AddPersistentListener(ads.onVideoReady, fuli[3].onloadRewardedVideo);
         Fill(Add<FuliMa>("FuliMa", s["FuliManage"]));
 
-        // Recharge items: the store that calls them is not here.
+        // Recharge items: each purchase button buys its item through the store stand-in.
         ChongZhiItem gold = Fill(Add<ChongZhiItem>("chongzhi (1)", s["chongzhi"]));
         gold.song_huangjin_img.sprite = new Sprite("6元60元宝");
         gold.song_baiyin_txt.text = "白银100";
@@ -180,6 +180,8 @@ public static class GameScene
         yueka.song_huangjin_img.sprite = new Sprite("30元300元宝");
         yueka.song_baiyin_txt.text = "白银0";
         yueka.yueKanFuliItem = fuli[1];
+        UnityEventTools.AddPersistentListener(gold.cost_btn.onClick, () => Store.Buy(gold.name, gold.onpurchaseComplete));
+        UnityEventTools.AddPersistentListener(yueka.cost_btn.onClick, () => Store.Buy(yueka.name, yueka.onpurchaseComplete_yueka));
 
         // Sound setting.
         SetItem sound = Add<SetItem>("sound", s["set"]);

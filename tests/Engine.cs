@@ -13,6 +13,7 @@ static class Engine
         Host.Clear();
         Host.prefsPath = Path.Combine(Path.GetTempPath(), "tk-prefs-" + System.Guid.NewGuid().ToString("N") + ".json");
         PlayerPrefs.DeleteAll();
+        Store.paid = false;
     }
 
     public static T Add<T>(string name, Transform parent = null) where T : Component

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Welfare, reward codes and the recharge handlers that the store would call.</summary>
+/// <summary>Welfare, reward codes and recharge through the store stand-in.</summary>
 public class WelfareTests
 {
     const string Fuli = "root/Canvas/FuliManage/";
@@ -25,7 +25,13 @@ public class WelfareTests
         Open();
         Assert.False(Item(1).lingqu_btn.interactable);
 
-        Game.Find<ChongZhiItem>("root/Canvas/chongzhi/yueka").onpurchaseComplete_yueka();
+        Game.Click("root/Canvas/chongzhi/yueka/cost_btn");
+        Assert.Equal(0, main.huangjin);
+        Open();
+        Assert.False(Item(1).lingqu_btn.interactable);
+
+        Store.paid = true;
+        Game.Click("root/Canvas/chongzhi/yueka/cost_btn");
         Assert.Equal(300, main.huangjin);
         Assert.Contains("月卡办理成功，获得 300元宝", Game.Popups());
         Open();
@@ -154,11 +160,31 @@ public class WelfareTests
     {
         Game.NewPlayer();
         MainUIData main = Game.Get<MainUIData>();
-        ChongZhiItem item = Game.Find<ChongZhiItem>("root/Canvas/chongzhi/chongzhi (1)");
-        Assert.Equal(6, item.cost);
-        item.onpurchaseComplete();
+        Assert.Equal(6, Game.Find<ChongZhiItem>("root/Canvas/chongzhi/chongzhi (1)").cost);
+        Assert.True(Game.Click("root/Canvas/chongzhi/chongzhi (1)/cost_btn"));
+        Assert.Equal(0, main.huangjin);
+        Assert.Equal(0, main.baiyi);
+        Assert.Empty(Game.Popups());
+
+        Store.paid = true;
+        Game.Click("root/Canvas/chongzhi/chongzhi (1)/cost_btn");
         Assert.Equal(60, main.huangjin);
         Assert.Equal(100, main.baiyi);
         Assert.Contains("获得 60元宝  100白银", Game.Popups());
+    }
+
+    [Fact]
+    public void The_monthly_card_can_be_bought_once_time_has_arrived_and_not_again_while_it_runs()
+    {
+        Game.Start();
+        Button buy = Game.Find<Button>("root/Canvas/chongzhi/yueka/cost_btn");
+        Host.Run(5);
+        Assert.True(buy.interactable);
+
+        Store.paid = true;
+        Game.Click("root/Canvas/chongzhi/yueka/cost_btn");
+        Game.Restart();
+        Host.Run(5);
+        Assert.False(Game.Find<Button>("root/Canvas/chongzhi/yueka/cost_btn").interactable);
     }
 }
