@@ -196,6 +196,9 @@ public class BattleControl : MonoBehaviour
             item.exp += shanghai;
             yield return new WaitForSeconds(1f);
         }
+        // Troops are healed and the rest set before the next round starts, as after a win.
+        wufang_JD.zhengbing();
+        timeOfRound = 10;
         if (iszhanyiWar)
         {
             StartCoroutine(zhanYiManage.onlost());
@@ -204,10 +207,6 @@ public class BattleControl : MonoBehaviour
         {
             StartCoroutine(startgame());
         }
-        // These run after the next round coroutine has been started, so they take effect before
-        // that round's first wait.
-        wufang_JD.zhengbing();
-        timeOfRound = 10;
     }
 
     /// <summary>

@@ -185,20 +185,24 @@ public class RoundTests
         Assert.Contains("疗伤完成", won);
     }
 
-    [Fact]
-    public void A_lost_battle_gives_half_shares_and_ten_rounds_of_rest()
+    [Theory]
+    [InlineData(0, 10)]
+    [InlineData(100000, 20)]
+    public void A_lost_battle_gives_half_shares_and_ten_rounds_of_rest_or_twenty_after_a_campaign(int grain, int rounds)
     {
         Game.NewPlayer();
         BattleControl battle = Game.Get<BattleControl>();
         // Forging without money or iron earns nothing, so no general levels up and refills.
         Game.Get<NeizhengManage>().init_neizheng_func = -3;
         MainUIData main = Game.Get<MainUIData>();
-        main.liangshi = main.tiekuang = main.jinqian = 0;
+        main.tiekuang = main.jinqian = 0;
+        main.liangshi = grain;
         foreach (BuduiItem item in battle.wufang_JD.GetBuduiItems2()) item.bing = 1;
         battle.timeOfRound = 0;
         string log = "";
         for (int i = 0; i < 100 && !log.Contains("惨败"); i++) log += Game.Run(1);
         Assert.Contains("惨败", log);
+        Assert.Equal(grain > 0, log.Contains("讨伐"));
         Jundui army = battle.wufang_JD;
         int attack = army.attack_exp, total = army.total_level;
         log += Game.Run(5);
@@ -208,8 +212,8 @@ public class RoundTests
         }
         for (int i = 0; i < 40; i++) log += Game.Run(5);
         string after = log.Substring(log.IndexOf("惨败"));
-        int next = after.IndexOf("遭遇到");
-        string rest = next < 0 ? after : after.Substring(0, next);
-        Assert.True(Regex.Matches(rest, "正在思考干些什么|\n去").Count >= 10);
+        Match next = Regex.Match(after, "遭遇到|讨伐");
+        string rest = next.Success ? after.Substring(0, next.Index) : after;
+        Assert.True(Regex.Matches(rest, "正在思考干些什么|\n去").Count >= rounds);
     }
 }
