@@ -25,9 +25,9 @@ public class ChoujiangPlane : MonoBehaviour
         {
             if (item.buduiItem == null)
             {
-                item.buduiItem = buduiItem;
-                // The 5-star effect is set directly on the source item.
+                // The 5-star effect is set on the source item first, so the display copies it.
                 buduiItem.effect_start5.gameObject.SetActive(buduiItem.minStar == 5);
+                item.buduiItem = buduiItem;
                 break;
             }
         }

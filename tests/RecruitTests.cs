@@ -52,9 +52,12 @@ public class RecruitTests
         item.content_txt.text = "★★★武将获得几率0% ★★★★武将获得几率100% ★★★★★武将获得几率0%";
         item.choujiang_btn_nofree_handle();
         Assert.Equal(4, Shown()[0].minStar);
+        BuduiItem_display display = Game.Find<ChoujiangPlane>("root/Canvas/ChoujiangPlane").buduiItem_Displays[0];
+        Assert.False(display.effect_statr5.activeSelf);
         item.content_txt.text = "★★★武将获得几率0% ★★★★武将获得几率0% ★★★★★武将获得几率0%";
         item.choujiang_btn_nofree_handle();
         Assert.Equal(5, Shown()[0].minStar);
+        Assert.True(display.effect_statr5.activeSelf);
         foreach (int star in new[] { 3, 4, 5 }) Assert.Equal(star, ZhaoJianitem.ramdonJL(star).col_10);
     }
 
