@@ -170,8 +170,7 @@ public class MainUIData : MonoBehaviour {
         set {
             PlayerPrefs.SetInt(key + "level", value);
             level_txt.text = value.ToString();
-            // Every level setter call adds one military and one civil point, including the restore
-            // call in Start.
+            // Every level setter call adds one military and one civil point.
             junshi += 1;
             neizheng += 1;
         }
@@ -240,7 +239,8 @@ public class MainUIData : MonoBehaviour {
     }
     /// <summary>
     /// Each value is assigned to itself, which runs its setter so the labels match the saved
-    /// values; the order matters because the experience setters read the level.
+    /// values; the order matters because the experience setters read the level. The level only
+    /// sets its label, as its setter would also add points.
     /// </summary>
     void Start() {
         zhucheng_level = zhucheng_level;
@@ -258,7 +258,7 @@ public class MainUIData : MonoBehaviour {
         neizheng = neizheng;
 
         playername = playername;
-        level = level;
+        level_txt.text = level.ToString();
         level_exp = level_exp;
 
         huangjin = huangjin;

@@ -66,6 +66,8 @@ public class StartTests
     public void A_returning_player_skips_creation_and_finds_the_roster_and_army_again()
     {
         Game.NewPlayer();
+        MainUIData main = Game.Get<MainUIData>();
+        int[] points = { main.junshi, main.neizheng };
         JiangkuManage jiangku = Game.Get<JiangkuManage>();
         Dictionary<string, int> stars = new Dictionary<string, int>();
         for (int bz = 1; bz <= 4; bz++) foreach (Jiangku_buduiItem card in jiangku.bingsof(bz)) stars[card.name] = card.buduiItem.star;
@@ -74,6 +76,9 @@ public class StartTests
         Host.Run(5);
         Assert.Equal("battle", Game.UI.currentUI.name);
         Assert.False(Game.Get<CreateRoleManage>().enabled);
+        main = Game.Get<MainUIData>();
+        Assert.Equal(points, new[] { main.junshi, main.neizheng });
+        Assert.Equal(points[0].ToString(), main.junshi_txt.text);
         jiangku = Game.Get<JiangkuManage>();
         Dictionary<string, int> again = new Dictionary<string, int>();
         for (int bz = 1; bz <= 4; bz++)
