@@ -51,7 +51,7 @@ public static class GameScene
             s[screens[i]] = item.transform;
         }
 
-        // Loading panel: what currentUI shows while no screen is at x = 0.
+        // Loading panel: what currentUI shows while no screen is current.
         LoadManage load = Fill(Add<LoadManage>("loading", c));
         ui.emptyitem = load.gameObject.AddComponent<UIItem>();
         load.num_txt.text = "0%";

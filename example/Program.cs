@@ -81,7 +81,7 @@ public static class Program
         if (go.GetComponent<Button>() is Button b) text += $"{path} [button]{(b.interactable ? "" : " (not interactable)")}\n";
         for (int i = 0; i < go.transform.childCount; i++)
         {
-            // A tab away from x = 0 is not on screen.
+            // A tab that is not current is not on screen.
             GameObject child = go.transform.GetChild(i).gameObject;
             if (child.GetComponent<UIItem>() is UIItem tab && !tab.isCurrent) continue;
             text += Show(child);

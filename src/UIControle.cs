@@ -31,7 +31,7 @@ public class UIControle : MonoBehaviour
 
     }
     /// <summary>
-    /// Returns emptyitem when no item sits at x = 0.
+    /// Returns emptyitem when no item is current.
     /// </summary>
     public UIItem currentUI
     {

@@ -30,8 +30,7 @@ public class UIItem : MonoBehaviour
 
     public bool isCurrent
     {
-        // Exact float comparison: the item counts as current only when it sits exactly at world x
-        // 0.
-        get => transform.position.x == 0;
+        // The item counts as current when it sits at its parent's x, where setCurrentUI puts it.
+        get => Mathf.Approximately(transform.position.x, transform.parent.position.x);
     }
 }

@@ -10,6 +10,8 @@ public class StartTests
     public void First_launch_loads_and_opens_character_creation_with_rolls()
     {
         Game.Start();
+        // A canvas centred mid-screen.
+        Game.Get<Canvas>().transform.position = new Vector3(640, 0, 0);
         Host.Run(5);
         Assert.Equal("createRole", Game.UI.currentUI.name);
         Assert.Equal("100%", Game.Get<LoadManage>().num_txt.text);
