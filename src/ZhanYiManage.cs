@@ -29,8 +29,8 @@ public class ZhanYiManage : MonoBehaviour
     {
         get
         {
-            // The final campaign always counts as passed.
-            if (zhanyi_index >= Excel.sheet1.instanse.datas.Count - 1) { return true; }
+            // The final campaign has no next one to unlock, so it never counts as passed.
+            if (zhanyi_index >= Excel.sheet1.instanse.datas.Count - 1) { return false; }
 
             return FindObjectOfType<ZhanyiSet>().zhanyiItems[zhanyi_index + 1].select_btn_interable;
         }

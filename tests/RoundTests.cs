@@ -39,6 +39,10 @@ public class RoundTests
         Assert.False(second.select_btn.gameObject.activeSelf);
         Assert.True(Game.Find<ZhanyiItem>(Campaigns + "zhanyiItem (1)").select_btn.gameObject.activeSelf);
         Assert.Equal(1, Game.Get<ZhanyiSet>().max_zhanyi);
+
+        zhanyi.zhanyi_index = Excel.sheet1.instanse.datas.Count - 1;
+        Game.Get<MainUIData>().liangshi = 100000;
+        Assert.True(zhanyi.iscanZhanYi);
     }
 
     [Fact]
