@@ -17,7 +17,7 @@ public class ZhanyiSet : MonoBehaviour
         get
         {
             // Returns the index just before the first locked item. That is -1 when item 0 is
-            // locked, and 0 when all are unlocked.
+            // locked, and the last index when all are unlocked.
             for (int i = 0; i < zhanyiItems.Count; i++)
             {
                 ZhanyiItem item = zhanyiItems[i];
@@ -26,7 +26,7 @@ public class ZhanyiSet : MonoBehaviour
                     return i - 1;
                 }
             }
-            return 0;
+            return zhanyiItems.Count - 1;
         }
     }
 

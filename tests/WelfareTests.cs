@@ -68,6 +68,10 @@ public class WelfareTests
         Assert.True(Game.Click(Fuli + "Fuli2/lingqu_btn"));
         Assert.Equal(90, main.baiyi);
         Assert.Contains("闯关福利+60白银", Game.Popups());
+
+        foreach (ZhanyiItem item in Game.Get<ZhanyiSet>().zhanyiItems) item.select_btn_interable = true;
+        Open();
+        Assert.Equal($"累计完成战役{Game.Get<ZhanyiSet>().zhanyiItems.Count - 1}个", Item(2).desc_txt.text);
     }
 
     [Fact]
