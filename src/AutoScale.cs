@@ -58,11 +58,10 @@ public class AutoScale: MonoBehaviour
 			transform.localScale = new Vector3(swsh / gwgh, curScaleY, 1);				
         }
 
-        // When both flags are set, Y is written last, and X keeps the value read at the top of
-        // this frame.
+        // When both flags are set, Y is written last, and X keeps the value set just above.
         if (canScaleY)
         {
-			transform.localScale = new Vector3(curScaleX, swsh / gwgh, 1);				
+			transform.localScale = new Vector3(transform.localScale.x, swsh / gwgh, 1);				
         }
     }
 

@@ -172,6 +172,11 @@ public class ComponentTests
         Host.Frame();
         Assert.Equal(1920f / 1080f / 1.5f, scale.transform.localScale.x, 3);
         Assert.Equal(1f, scale.transform.localScale.y);
+        AutoScale both = Engine.Add<AutoScale>("both");
+        both.canScaleX = both.canScaleY = true;
+        Host.Frame();
+        Assert.Equal(1920f / 1080f / 1.5f, both.transform.localScale.x, 3);
+        Assert.Equal(1920f / 1080f / 1.5f, both.transform.localScale.y, 3);
 
         scale.printScreen();
         Assert.Equal("width:1920,height:1080", debug.text);
