@@ -30,8 +30,8 @@ public class AutoScale: MonoBehaviour
     public static string colorEnd = "</color>";
 
     /// <summary>
-    /// On a Windows desktop player the window is forced to the target resolution before the ratios
-    /// are taken, so both ratios come from the same screen size.
+    /// On a Windows desktop player the window is forced to the target resolution. That change
+    /// applies at the end of the frame, so the screen ratio is taken from the target size there.
     /// </summary>
     void Start()
     {
@@ -40,7 +40,7 @@ public class AutoScale: MonoBehaviour
             Screen.SetResolution((int)gameWidth, (int)gameHeight, false);
         }
         // Ratios are read once at start, so a later window resize does not change the scale.
-        swsh = Screen.width * 1.0f / Screen.height;
+        swsh = Application.platform == RuntimePlatform.WindowsPlayer ? gameWidth / gameHeight : Screen.width * 1.0f / Screen.height;
         gwgh = gameWidth * 1.0f / gameHeight;
     }
 
