@@ -126,7 +126,7 @@ public class FuliItem : MonoBehaviour
         this.lingqu_btn.onClick.RemoveAllListeners();
         this.lingqu_btn.onClick.AddListener(() =>
         {
-            if (clickTime > 10) { FindObjectOfType<MSGManage>().show("广告福利已发放完毕");return; }
+            if (clickTime >= 10) { FindObjectOfType<MSGManage>().show("广告福利已发放完毕");return; }
             this.lingqu_btn.interactable = false;
         });
     }
