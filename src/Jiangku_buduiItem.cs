@@ -105,7 +105,7 @@ public class Jiangku_buduiItem : MonoBehaviour {
             // Five stars of one level merge into one star of the next, walking upward so merged
             // stars can cascade, e.g. 10 at level 3 become 2 at level 4.
             for (int i = buduiItem.minStar; i < buduiItem.maxStar; i++) {
-                if (starData.starOf(i) >= 5) {
+                while (starData.starOf(i) >= 5) {
                     starData.addStar(i, -5);
                     starData.addStar(i + 1, 1);
                 }
