@@ -95,6 +95,7 @@ public class NetWorkTime : MonoBehaviour {
             }
             onTimer.Invoke();
         }
+        webRequest.Dispose();
     }
 
     public static void saveTime(string key, DateTime time) {
