@@ -16,10 +16,9 @@ public class FixedTimeCallback : MonoBehaviour
     /// </summary>
     private bool isoncallbacked { get { return PlayerPrefs.GetInt(key + "isoncallbacked", 1) > 0; } set { PlayerPrefs.SetInt(key+"isoncallbacked",value?1:0); } }
     /// <summary>
-    /// Compares only the day of the month, so the same day number in another month counts as the
-    /// same day.
+    /// Compares the whole date, so the same day number in another month is another day.
     /// </summary>
-    private bool isSameDay { get { return FindObjectOfType<NetWorkTime>().time.Day - NetWorkTime.getTime(key, NetWorkTime.T1970).Day == 0; } }
+    private bool isSameDay { get { return FindObjectOfType<NetWorkTime>().time.Date == NetWorkTime.getTime(key, NetWorkTime.T1970).Date; } }
     public bool debug;
     private void Start()
     {
