@@ -28,9 +28,9 @@ public class NeizhengManage : MonoBehaviour {
     private List<Func<List<BuduiItem>, List<BuduiItem>>> sort_funcs;
 
     /// <summary>
-    /// Chooses the task. 0 means random, a positive value counts from the start and a negative
-    /// value counts from the end, so -1 is harvesting and -2 is mining. Out-of-range values are
-    /// clamped.
+    /// Chooses the task. 0 means random, a positive value counts from the start, so 1 is the first
+    /// task, and a negative value counts from the end, so -1 is harvesting and -2 is mining.
+    /// Out-of-range values are clamped.
     /// </summary>
     [HideInInspector]
     public int init_neizheng_func;
@@ -152,7 +152,7 @@ public class NeizhengManage : MonoBehaviour {
         // up.
         int funcs_index = UnityEngine.Random.Range(0, neizheng_funcs.Count);
         if (init_neizheng_func > 0) {
-            funcs_index = init_neizheng_func;
+            funcs_index = init_neizheng_func - 1;
         } else if (init_neizheng_func < 0) {
             funcs_index = neizheng_funcs.Count + init_neizheng_func;
         }

@@ -93,8 +93,8 @@ public class RoundTests
 
     [Theory]
     [InlineData(-6, "去修建主城吧！", "zhucheng")]
-    [InlineData(1, "去炼铁吧！", "liantie")]
-    [InlineData(2, "去开垦农田吧！", "nongye")]
+    [InlineData(2, "去炼铁吧！", "liantie")]
+    [InlineData(3, "去开垦农田吧！", "nongye")]
     public void Building_costs_iron_and_raises_the_buildings_experience(int task, string title, string building)
     {
         Game.NewPlayer();
