@@ -114,6 +114,7 @@ public class ZhaoJianitem : MonoBehaviour {
     /// </summary>
     IEnumerator init_keyValues()
     {
+        chou10_btn.gameObject.SetActive(false);
         keyValues = new Dictionary<int, int>();
         bool hasStar5 = false;
         System.Action action10 = () =>
