@@ -47,7 +47,6 @@ public class AutoScale: MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float curScaleX = transform.localScale.x;
         float curScaleY = transform.localScale.y;
 
         //自动调整
