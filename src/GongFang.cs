@@ -19,12 +19,12 @@ public class GongFang : MonoBehaviour
             fang_go.SetActive(false);
             switch (value)
             {
-                case 1:
+                case State.gong:
                     {
                         gong_go.SetActive(true);
                     }
                     break;
-                case 2:
+                case State.fang:
                     {
                         fang_go.SetActive(true);
                     }
