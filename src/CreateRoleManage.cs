@@ -82,9 +82,6 @@ public class CreateRoleManage : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        var tmp = Excel.sheet0.instanse.datas.FindAll(item => YP.stringArrayToIntArray(item.col_9).Length == 1);
-        var tmp2 = Excel.sheet0.instanse.datas.FindAll(item => YP.stringArrayToIntArray(item.col_9).Length > 1);
-
         jiangling_btn.onClick.AddListener(() =>
         {
             // Each slot draws from a different argument (3, 4, 5), so the three starting generals
@@ -116,8 +113,6 @@ public class CreateRoleManage : MonoBehaviour
         {
             mainUI.neizheng = neizheng;
             mainUI.junshi = junshi;
-            // The value is discarded; only the getter's side effect is wanted here.
-            _ = battleControl.wufang_JD;
             FindObjectOfType<MainUIData>().playername = playerNmae_txt.text;
             FindObjectOfType<JiangkuManage>().addJiangku(jiangling_1_index, BuduiItem.starOfIndex(jiangling_1_index), 1);
             FindObjectOfType<JiangkuManage>().addJiangku(jiangling_2_index, BuduiItem.starOfIndex(jiangling_2_index), 1);
