@@ -70,7 +70,7 @@ public class BuduiItem : MonoBehaviour
         get
         {
             // Stats grow 10% per level. For example, a base of 50 at level 5 gives 50 * 1.5 = 75.
-            return (int)((float)jiangling_rowdata.col_4 * (1 + level * 0.1f));
+            return (int)(jiangling_rowdata.col_4 * (1 + level * 0.1f));
         }
     }
 
@@ -79,7 +79,7 @@ public class BuduiItem : MonoBehaviour
 
         get
         {
-            return (int)((float)jiangling_rowdata.col_5 * (1 + level * 0.1f));
+            return (int)(jiangling_rowdata.col_5 * (1 + level * 0.1f));
         }
     }
 
@@ -88,7 +88,7 @@ public class BuduiItem : MonoBehaviour
 
         get
         {
-            return (int)((float)jiangling_rowdata.col_6 * (1 + level * 0.1f));
+            return (int)(jiangling_rowdata.col_6 * (1 + level * 0.1f));
         }
     }
 
@@ -97,7 +97,7 @@ public class BuduiItem : MonoBehaviour
 
         get
         {
-            return (int)((float)jiangling_rowdata.col_7 * (1 + level * 0.1f));
+            return (int)(jiangling_rowdata.col_7 * (1 + level * 0.1f));
         }
     }
 
@@ -106,7 +106,7 @@ public class BuduiItem : MonoBehaviour
 
         get
         {
-            return (int)((float)jiangling_rowdata.col_8 * (1 + level * 0.1f));
+            return (int)(jiangling_rowdata.col_8 * (1 + level * 0.1f));
         }
     }
     public int jiazhi

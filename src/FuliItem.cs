@@ -21,7 +21,7 @@ public class FuliItem : MonoBehaviour
         get { return int.Parse(YP.get(jiangli_txt.text, "白银(\\d+)", 1)); }
         set
         {
-            jiangli_txt.text = YP.set(jiangli_txt.text, @"白银\d+", 0, $"白银{value.ToString()}");
+            jiangli_txt.text = YP.set(jiangli_txt.text, @"白银\d+", 0, $"白银{value}");
         }
     }
 

@@ -54,7 +54,7 @@ public class InitJianku : MonoBehaviour
         // The scale is reset after parenting, because SetParent keeps the world scale by default.
         aga.transform.localScale = new Vector3(1, 1, 1);
         aga.name = string.Format("{0}_{1}", item.col_1, item.col_2);
-        return aga.GetComponent<Jiangku_buduiItem>(); ;
+        return aga.GetComponent<Jiangku_buduiItem>();
     }
 
     // Update is called once per frame

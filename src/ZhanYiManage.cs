@@ -148,7 +148,7 @@ public class ZhanYiManage : MonoBehaviour
             }
 
             //地方副将
-            int n = (int)(zhanyi_rowdata.col_11 - difang_JD.GetBuduiItems2().Count);
+            int n = zhanyi_rowdata.col_11 - difang_JD.GetBuduiItems2().Count;
             n = Mathf.Max(0, n);
             while (n > 0)
             {

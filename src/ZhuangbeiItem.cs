@@ -96,8 +96,8 @@ public class ZhuangbeiItem : MonoBehaviour
             }
             else
             {
-                attack_txt.text = zb_name; ;
-                defend_txt.text = zb_name; ;
+                attack_txt.text = zb_name;
+                defend_txt.text = zb_name;
             }
         }
     }
@@ -147,7 +147,7 @@ public class ZhuangbeiItem : MonoBehaviour
         get
         {
             // This throws if the slot is empty, because rowData is null.
-            return (int)rowData.col_6;
+            return rowData.col_6;
         }
     }
     public int costOfQianghua
