@@ -171,8 +171,7 @@ public class NeizhengManage : MonoBehaviour {
                 yield return new WaitForSeconds(1f);
             }
         }
-        string txt = tail_funcs[funcs_index](exp);
-        textControl.addContent(txt);
+        textControl.addContent(tail_funcs[funcs_index](exp));
         yield return new WaitForSeconds(1f);
         // The battle always follows, whichever task ran.
         StartCoroutine(battleControl.startgame());

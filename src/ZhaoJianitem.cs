@@ -167,9 +167,6 @@ public class ZhaoJianitem : MonoBehaviour {
         {
             int index = item.Key;
             int count = item.Value;
-            // Card ids are treated as 1-based row numbers into sheet0. This rowData is never used
-            // here.
-            Excel.sheet0_RowData rowData = Excel.sheet0.instanse.datas[index- 1];
             for (int i = 0; i < count; i++)
             {
                 buduiItem_tmps[buduiItem_tmps_i].init(index, 1);
