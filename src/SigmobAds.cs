@@ -21,16 +21,16 @@ public class SigmobAds : MonoBehaviour
         Advertisement.RequestPermission();
         Advertisement.Init(appId, apiKey);
 
-                // Every callback is registered before the first load request, so a load that
-                // finishes quickly still reaches OnAdLoadSuccessCallback and raises onVideoReady.
-                WindRewardVideoAdvertisement.Instance().SetAdLoadSuccessListener(new WindRewardVideoAdvertisement.OnAdLoadSuccess_Delegate(OnAdLoadSuccessCallback));
-                WindRewardVideoAdvertisement.Instance().SetAdLoadFailedListener(new WindRewardVideoAdvertisement.OnAdLoadFailed_Delegate(OnAdErrorCallback));
-                WindRewardVideoAdvertisement.Instance().SetAdPlayListener(new WindRewardVideoAdvertisement.OnAdPlay_Delegate(OnAdPlayStartCallback));
-                WindRewardVideoAdvertisement.Instance().SetAdClickedListener(new WindRewardVideoAdvertisement.OnAdClicked_Delegate(OnAdClickedCallback));
-                WindRewardVideoAdvertisement.Instance().SetAdClosedListener(new WindRewardVideoAdvertisement.OnAdClosed_Delegate(OnAdClosedCallback));
-                WindRewardVideoAdvertisement.Instance().SetAdVideoPlayEndListener(new WindRewardVideoAdvertisement.OnAdVideoPlayEnd_Delegate(OnAdPlayEndCallback));
-                WindRewardVideoAdvertisement.Instance().SetAdPlayFailedListener(new WindRewardVideoAdvertisement.OnAdPlayFailed_Delegate(OnAdPlayErrorCallback));
-                loadRewardedVideo();
+        // Every callback is registered before the first load request, so a load that
+        // finishes quickly still reaches OnAdLoadSuccessCallback and raises onVideoReady.
+        WindRewardVideoAdvertisement.Instance().SetAdLoadSuccessListener(OnAdLoadSuccessCallback);
+        WindRewardVideoAdvertisement.Instance().SetAdLoadFailedListener(OnAdErrorCallback);
+        WindRewardVideoAdvertisement.Instance().SetAdPlayListener(OnAdPlayStartCallback);
+        WindRewardVideoAdvertisement.Instance().SetAdClickedListener(OnAdClickedCallback);
+        WindRewardVideoAdvertisement.Instance().SetAdClosedListener(OnAdClosedCallback);
+        WindRewardVideoAdvertisement.Instance().SetAdVideoPlayEndListener(OnAdPlayEndCallback);
+        WindRewardVideoAdvertisement.Instance().SetAdPlayFailedListener(OnAdPlayErrorCallback);
+        loadRewardedVideo();
     }
 
     public void ShowRewardedVideo()
