@@ -125,24 +125,24 @@ public class BattleControl : MonoBehaviour
         // Each general's share of the experience is proportional to its level. For example, with
         // attack_exp 100, total level 10 and a level 3 general, the share is 30. Integer
         // truncation drops remainders.
-        int allshanghai = wufang_JD.total_level;
+        int total_level = wufang_JD.total_level;
         foreach (BuduiItem item in wufang_JD.GetBuduiItems2())
         {
-            int shanghai = (int)(wufang_JD.attack_exp * item.level * 1f / allshanghai);
-            textControl.addContent(string.Format("{0} 获得了 {1} 点经验", item.jiangling_txt.text, shanghai));
-            item.exp += shanghai;
+            int exp = (int)(wufang_JD.attack_exp * item.level * 1f / total_level);
+            textControl.addContent(string.Format("{0} 获得了 {1} 点经验", item.jiangling_txt.text, exp));
+            item.exp += exp;
             yield return new WaitForSeconds(1f);
         }
         yield return new WaitForSeconds(2f);
         foreach (BuduiItem item in difang_JD.GetBuduiItems2())
         {
-            sheet2_RowData a = item.ramdonZhuangBei();
-            if (a != null)
+            sheet2_RowData zhuangbei = item.ramdonZhuangBei();
+            if (zhuangbei != null)
             {
-                int b = a.col_10 * item.level;
+                int jinqian = zhuangbei.col_10 * item.level;
 
-                FindObjectOfType<TextControl>().addContent(string.Format("获得了 {0} 的 {1}，出售后获得 {2} 金钱。", item.jiangling_txt.text, a.col_2, b));
-                mainui.jinqian += b;
+                FindObjectOfType<TextControl>().addContent(string.Format("获得了 {0} 的 {1}，出售后获得 {2} 金钱。", item.jiangling_txt.text, zhuangbei.col_2, jinqian));
+                mainui.jinqian += jinqian;
                 yield return new WaitForSeconds(1f);
             }
         }
@@ -155,8 +155,8 @@ public class BattleControl : MonoBehaviour
         BuduiItem realZhaoxiangjiang = YP.ramdonInList<BuduiItem>(difang_JD.GetBuduiItems2(), false);
         // The recruit chance is the value gap between a random own general and a random defeated
         // one. It is passed as is, so a weaker own general can give zero or a negative chance.
-        int addtionOfNolostGet = zhaoxiangjiang.jiazhi - realZhaoxiangjiang.jiazhi;
-        if (YP.isTrue(addtionOfNolostGet))
+        int zhaoxiang_jili = zhaoxiangjiang.jiazhi - realZhaoxiangjiang.jiazhi;
+        if (YP.isTrue(zhaoxiang_jili))
         {
             FindObjectOfType<TextControl>().addContent(string.Format("{0} 愿助主公完成大业。", realZhaoxiangjiang.jiangling_txt.text));
             FindObjectOfType<JiangkuManage>().addJiangku(realZhaoxiangjiang.jiangling_index, realZhaoxiangjiang.star, 1);
@@ -187,13 +187,13 @@ public class BattleControl : MonoBehaviour
         textControl.addContent(string.Format("{0}惨败于{1}的军队", mainui.playername, difang_JD.zhujiang.jiangling_txt.text));
         yield return new WaitForSeconds(3f);
         difang_JD.clear();
-        int allshanghai = wufang_JD.total_level;
+        int total_level = wufang_JD.total_level;
         foreach (BuduiItem item in wufang_JD.GetBuduiItems2())
         {
             // After a loss, each general gets half of its level share of the experience.
-            int shanghai = (int)(wufang_JD.attack_exp * item.level * 1f / allshanghai / 2f);
-            textControl.addContent(string.Format("{0} 获得了 {1} 点经验", item.jiangling_txt.text, shanghai));
-            item.exp += shanghai;
+            int exp = (int)(wufang_JD.attack_exp * item.level * 1f / total_level / 2f);
+            textControl.addContent(string.Format("{0} 获得了 {1} 点经验", item.jiangling_txt.text, exp));
+            item.exp += exp;
             yield return new WaitForSeconds(1f);
         }
         // Troops are healed and the rest set before the next round starts, as after a win.
