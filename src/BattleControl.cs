@@ -82,7 +82,7 @@ public class BattleControl : MonoBehaviour
     /// </summary>
     void startBattle()
     {
-        initDifunJundui();
+        initDifangJundui();
 
         wufang_JD.attack_exp = 0;
         difang_JD.attack_exp = 0;
@@ -225,7 +225,7 @@ public class BattleControl : MonoBehaviour
         StartCoroutine(startgame());
     }
 
-    void initDifunJundui()
+    void initDifangJundui()
     {
         difang_JD.clear();
         // col_6 holds a min/max pair, and max is inclusive because of the +1 on the int Range.

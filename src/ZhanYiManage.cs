@@ -94,9 +94,9 @@ public class ZhanYiManage : MonoBehaviour
 
     IEnumerator zhanyiStart()
     {
-        initDifunJundui();
+        initDifangJundui();
 
-        // initDifunJundui must run first, because the message reads zhujiang.
+        // initDifangJundui must run first, because the message reads zhujiang.
         textControl.addContent($"{mainui.playername}讨伐{difang_JD.zhujiang.jiangling_txt.text}军队，战于{zhanyi_position}，史书记载 {zhanyi}");
         textControl.addContent($"消耗粮食  {liangshiOfZhanYi}");
         mainui.liangshi -= liangshiOfZhanYi;
@@ -114,7 +114,7 @@ public class ZhanYiManage : MonoBehaviour
     }
 
     //初始化 敌军所有战力
-    void initDifunJundui()
+    void initDifangJundui()
     {
         difang_JD.clear();
         {
