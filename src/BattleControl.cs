@@ -32,7 +32,7 @@ public class BattleControl : MonoBehaviour
     {
         timeOfRound--;
         iszhanyiWar = false;
-        if (wufang_JD.GetBuduiItems2().Count > 0)
+        if (wufang_JD.GetActiveBuduiItems().Count > 0)
         {
             // Half the time the player only idles this round, which does not reset the counter.
             if (UnityEngine.Random.Range(0f, 1f) > 0.5f)
@@ -126,7 +126,7 @@ public class BattleControl : MonoBehaviour
         // attack_exp 100, total level 10 and a level 3 general, the share is 30. Integer
         // truncation drops remainders.
         int total_level = wufang_JD.total_level;
-        foreach (BuduiItem item in wufang_JD.GetBuduiItems2())
+        foreach (BuduiItem item in wufang_JD.GetActiveBuduiItems())
         {
             int exp = (int)(wufang_JD.attack_exp * item.level * 1f / total_level);
             textControl.addContent(string.Format("{0} 获得了 {1} 点经验", item.jiangling_txt.text, exp));
@@ -134,7 +134,7 @@ public class BattleControl : MonoBehaviour
             yield return new WaitForSeconds(1f);
         }
         yield return new WaitForSeconds(2f);
-        foreach (BuduiItem item in difang_JD.GetBuduiItems2())
+        foreach (BuduiItem item in difang_JD.GetActiveBuduiItems())
         {
             sheet2_RowData zhuangbei = item.ramdonZhuangBei();
             if (zhuangbei != null)
@@ -151,8 +151,8 @@ public class BattleControl : MonoBehaviour
         yield return new WaitForSeconds(1f);
         FindObjectOfType<TextControl>().addContent(string.Format("{0} 在招降...。", mainui.playername));
         yield return new WaitForSeconds(1f);
-        BuduiItem zhaoxiangjiang = YP.ramdonInList<BuduiItem>(wufang_JD.GetBuduiItems2(), false);
-        BuduiItem realZhaoxiangjiang = YP.ramdonInList<BuduiItem>(difang_JD.GetBuduiItems2(), false);
+        BuduiItem zhaoxiangjiang = YP.ramdonInList<BuduiItem>(wufang_JD.GetActiveBuduiItems(), false);
+        BuduiItem realZhaoxiangjiang = YP.ramdonInList<BuduiItem>(difang_JD.GetActiveBuduiItems(), false);
         // The recruit chance is the value gap between a random own general and a random defeated
         // one. It is passed as is, so a weaker own general can give zero or a negative chance.
         int zhaoxiang_jili = zhaoxiangjiang.jiazhi - realZhaoxiangjiang.jiazhi;
@@ -188,7 +188,7 @@ public class BattleControl : MonoBehaviour
         yield return new WaitForSeconds(3f);
         difang_JD.clear();
         int total_level = wufang_JD.total_level;
-        foreach (BuduiItem item in wufang_JD.GetBuduiItems2())
+        foreach (BuduiItem item in wufang_JD.GetActiveBuduiItems())
         {
             // After a loss, each general gets half of its level share of the experience.
             int exp = (int)(wufang_JD.attack_exp * item.level * 1f / total_level / 2f);

@@ -31,7 +31,7 @@ public class Jundui : MonoBehaviour {
     public int junGong {
         get {
             int j = 0;
-            foreach (BuduiItem item in GetBuduiItems2()) {
+            foreach (BuduiItem item in GetActiveBuduiItems()) {
                 j += item.level;
             }
             return j;
@@ -111,7 +111,7 @@ public class Jundui : MonoBehaviour {
     public int total_level {
         get {
             int c = 0;
-            foreach (BuduiItem item in GetBuduiItems2()) {
+            foreach (BuduiItem item in GetActiveBuduiItems()) {
                 c += item.level;
             }
             return c;
@@ -166,7 +166,7 @@ public class Jundui : MonoBehaviour {
     /// <summary>
     /// Every occupied slot, whether alive or not.
     /// </summary>
-    public List<BuduiItem> GetBuduiItems2() {
+    public List<BuduiItem> GetActiveBuduiItems() {
         List<BuduiItem> list = new List<BuduiItem>();
         foreach (BuduiItem item in allbings) {
             if (item.gameObject.activeSelf) {
@@ -176,7 +176,7 @@ public class Jundui : MonoBehaviour {
         return list;
     }
     public bool isExist(int jianglingIndex) {
-        return GetBuduiItems2().Exists(item => item.jiangling_index == jianglingIndex);
+        return GetActiveBuduiItems().Exists(item => item.jiangling_index == jianglingIndex);
     }
 
     /// <summary>
@@ -254,7 +254,7 @@ public class Jundui : MonoBehaviour {
     /// 整兵
     /// </summary>
     public void zhengbing() {
-        foreach (BuduiItem item in GetBuduiItems2()) {
+        foreach (BuduiItem item in GetActiveBuduiItems()) {
             // Assigns the highest possible value for a full reinforce; the BuduiItem setter may
             // cap it.
             item.bing = int.MaxValue;

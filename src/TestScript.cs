@@ -129,7 +129,7 @@ public class TestScript : MonoBehaviour
 
     public void upgradeJL()
     {
-        foreach (BuduiItem item in FindObjectOfType<BattleControl>().wufang_JD.GetBuduiItems2())
+        foreach (BuduiItem item in FindObjectOfType<BattleControl>().wufang_JD.GetActiveBuduiItems())
         {
             item.level += 5;
         }
@@ -137,7 +137,7 @@ public class TestScript : MonoBehaviour
 
     public void upgradeZB()
     {
-        foreach (BuduiItem item in FindObjectOfType<BattleControl>().wufang_JD.GetBuduiItems2())
+        foreach (BuduiItem item in FindObjectOfType<BattleControl>().wufang_JD.GetActiveBuduiItems())
         {
             // Gives each unit its required gear before raising the strengthening level, so the
             // levels apply to that gear.

@@ -44,7 +44,7 @@ public class ZhanYiManage : MonoBehaviour
             // int.MaxValue, so iscanZhanYi blocks replaying it. Example: col_3 = 10 with 4 units
             // costs 40.
             if (!isPass)
-            { return zhanyi_rowdata.col_3 * wufang_JD.GetBuduiItems2().Count; }
+            { return zhanyi_rowdata.col_3 * wufang_JD.GetActiveBuduiItems().Count; }
             return int.MaxValue;
         }
     }
@@ -148,7 +148,7 @@ public class ZhanYiManage : MonoBehaviour
             }
 
             //地方副将
-            int n = zhanyi_rowdata.col_11 - difang_JD.GetBuduiItems2().Count;
+            int n = zhanyi_rowdata.col_11 - difang_JD.GetActiveBuduiItems().Count;
             n = Mathf.Max(0, n);
             while (n > 0)
             {

@@ -38,14 +38,14 @@ public class RosterTests
         Assert.True(card.ciexia_btn.gameObject.activeSelf);
         Assert.False(card.chuzhan_btn.gameObject.activeSelf);
         Game.Run(10);
-        Assert.Contains(card.buduiItem, army.GetBuduiItems2());
+        Assert.Contains(card.buduiItem, army.GetActiveBuduiItems());
         BuduiItem_display display = Game.Get<InitJundui_player>().qibing_1_display;
         Assert.Contains(display.jiangling_txt.text, army.qibings.Select(b => b.jiangling_txt.text));
 
         Assert.True(Game.Click(CardPath(card) + "ciexia_btn"));
         Assert.False(card.ischuzhan);
         Game.Run(10);
-        Assert.DoesNotContain(card.buduiItem, army.GetBuduiItems2());
+        Assert.DoesNotContain(card.buduiItem, army.GetActiveBuduiItems());
     }
 
     [Fact]

@@ -14,7 +14,7 @@ public class RoundTests
     /// <summary>Generals of that level with full troops.</summary>
     static void Train(int level)
     {
-        foreach (BuduiItem item in Game.Get<BattleControl>().wufang_JD.GetBuduiItems2())
+        foreach (BuduiItem item in Game.Get<BattleControl>().wufang_JD.GetActiveBuduiItems())
         {
             item.level = level;
             item.bing = int.MaxValue;
@@ -138,7 +138,7 @@ public class RoundTests
         Assert.Contains("在造装备，获得了", log);
         Assert.Contains("强化到了", log);
         Assert.True(main.jinqian < 100000);
-        foreach (BuduiItem item in Game.Get<BattleControl>().wufang_JD.GetBuduiItems2())
+        foreach (BuduiItem item in Game.Get<BattleControl>().wufang_JD.GetActiveBuduiItems())
         {
             Assert.Equal(item.need_weapon.index, item.weapon.index);
             Assert.StartsWith(item.weapon.zb_name, item.weapon.attack_txt.text);
@@ -201,7 +201,7 @@ public class RoundTests
         MainUIData main = Game.Get<MainUIData>();
         main.tiekuang = main.jinqian = 0;
         main.liangshi = grain;
-        foreach (BuduiItem item in battle.wufang_JD.GetBuduiItems2()) item.bing = 1;
+        foreach (BuduiItem item in battle.wufang_JD.GetActiveBuduiItems()) item.bing = 1;
         battle.timeOfRound = 0;
         string log = "";
         for (int i = 0; i < 100 && !log.Contains("惨败"); i++) log += Game.Run(1);
@@ -210,7 +210,7 @@ public class RoundTests
         Jundui army = battle.wufang_JD;
         int attack = army.attack_exp, total = army.total_level;
         log += Game.Run(5);
-        foreach (BuduiItem item in army.GetBuduiItems2())
+        foreach (BuduiItem item in army.GetActiveBuduiItems())
         {
             Assert.Contains($"{item.jiangling_txt.text} 获得了 {(int)(attack * item.level * 1f / total / 2f)} 点经验", log);
         }

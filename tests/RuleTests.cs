@@ -12,7 +12,7 @@ public class RuleTests
         Game.NewPlayer();
         BattleControl battle = Game.Get<BattleControl>();
         Jundui difang = battle.difang_JD;
-        int mine = battle.wufang_JD.GetBuduiItems2()[0].jiangling_index;
+        int mine = battle.wufang_JD.GetActiveBuduiItems()[0].jiangling_index;
         Assert.True(battle.isExist(mine));
         Assert.Null(difang.addBudui(mine, 1, 0, int.MaxValue));
 
@@ -23,8 +23,8 @@ public class RuleTests
         for (int i = 0; i < 600; i++)
         {
             Host.Run(0.5f);
-            List<int> enemy = difang.GetBuduiItems2().Select(b => b.jiangling_index).ToList();
-            List<int> army = battle.wufang_JD.GetBuduiItems2().Select(b => b.jiangling_index).ToList();
+            List<int> enemy = difang.GetActiveBuduiItems().Select(b => b.jiangling_index).ToList();
+            List<int> army = battle.wufang_JD.GetActiveBuduiItems().Select(b => b.jiangling_index).ToList();
             Assert.Equal(enemy.Count, enemy.Distinct().Count());
             Assert.Empty(enemy.Intersect(army));
         }
@@ -77,7 +77,7 @@ public class RuleTests
             zhanyi.zhanyi_index = i % 15;
             zhanyi.init();
             Assert.Empty(Host.errors);
-            Assert.DoesNotContain(0, zhanyi.difang_JD.GetBuduiItems2().Select(b => b.jiangling_index));
+            Assert.DoesNotContain(0, zhanyi.difang_JD.GetActiveBuduiItems().Select(b => b.jiangling_index));
         }
     }
 }

@@ -52,7 +52,7 @@ public class StartTests
         Assert.Equal(3, roster.Count);
 
         Host.Run(1.5f);
-        List<BuduiItem> army = Game.Get<BattleControl>().wufang_JD.GetBuduiItems2();
+        List<BuduiItem> army = Game.Get<BattleControl>().wufang_JD.GetActiveBuduiItems();
         Assert.Equal(3, army.Count);
         foreach (BuduiItem item in army) Assert.Contains(item.jiangling_txt.text, generals);
 
@@ -93,7 +93,7 @@ public class StartTests
             }
         }
         Assert.Equal(stars, again);
-        Assert.Equal(3, Game.Get<BattleControl>().wufang_JD.GetBuduiItems2().Count);
+        Assert.Equal(3, Game.Get<BattleControl>().wufang_JD.GetActiveBuduiItems().Count);
         Assert.Contains("获得了", Game.Run(30));
     }
 }

@@ -132,7 +132,7 @@ public class ServiceTests
         panel.setZhanyi();
         Assert.Equal(1, zhanyi.zhanyi_index);
 
-        List<BuduiItem> army = battle.wufang_JD.GetBuduiItems2();
+        List<BuduiItem> army = battle.wufang_JD.GetActiveBuduiItems();
         int level = army[0].level;
         panel.upgradeJL();
         Assert.Equal(level + 5, army[0].level);
