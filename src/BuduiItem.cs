@@ -301,8 +301,8 @@ public class BuduiItem : MonoBehaviour
     {
         get
         {
-            List<sheet2_RowData> weaponList = sheet2.instanse.datas.FindAll(item => item.col_3 == 2 && item.col_13 <= FindObjectOfType<MainUIData>().liantie_level);
-            return weaponList[weaponList.Count - 1].col_1;
+            List<sheet2_RowData> shieldList = sheet2.instanse.datas.FindAll(item => item.col_3 == 2 && item.col_13 <= FindObjectOfType<MainUIData>().liantie_level);
+            return shieldList[shieldList.Count - 1].col_1;
         }
     }
 
@@ -390,16 +390,16 @@ public class BuduiItem : MonoBehaviour
 
     public sheet2_RowData ramdonZhuangBei()
     {
-        List<sheet2_RowData> rd_te = new List<sheet2_RowData>();
+        List<sheet2_RowData> zhuangbeis = new List<sheet2_RowData>();
         foreach (var item in YP.stringArrayToIntArray(jiangling_rowdata.col_9))
         {
-            rd_te.AddRange(ZhuangbeiItem.findTypeOf(item));
+            zhuangbeis.AddRange(ZhuangbeiItem.findTypeOf(item));
         }
         // Only loot whose required level is at or below this general's level can drop. If none
         // qualifies, the result is null.
-        rd_te = rd_te.FindAll(item=> item.col_11 <= level);
-        if (rd_te.Count == 0) return null;
-        return YP.ramdonInList<sheet2_RowData>(rd_te, false);
+        zhuangbeis = zhuangbeis.FindAll(item=> item.col_11 <= level);
+        if (zhuangbeis.Count == 0) return null;
+        return YP.ramdonInList<sheet2_RowData>(zhuangbeis, false);
     }
 
     public int costOfJianqian
