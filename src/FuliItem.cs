@@ -17,7 +17,7 @@ public class FuliItem : MonoBehaviour
     /// <summary>
     /// The reward amount is stored only in the reward text, as the number after the silver label.
     /// </summary>
-    private int jianlig {
+    private int jiangli {
         get { return int.Parse(YP.get(jiangli_txt.text, "白银(\\d+)", 1)); }
         set
         {
@@ -82,8 +82,8 @@ public class FuliItem : MonoBehaviour
             if (clickTime > 0) { FindObjectOfType<MSGManage>().show("月卡福利已发放完毕"); return; }
             clickTime++;
             this.lingqu_btn.interactable = false;
-            FindObjectOfType<MainUIData>().baiyi += jianlig;
-            FindObjectOfType<MSGManage>().show(string.Format("领取月卡福利 白银{0}",jianlig));
+            FindObjectOfType<MainUIData>().baiyi += jiangli;
+            FindObjectOfType<MSGManage>().show(string.Format("领取月卡福利 白银{0}",jiangli));
         });
     }
 
@@ -97,7 +97,7 @@ public class FuliItem : MonoBehaviour
         // decide on double pay.
         this.title_txt.gameObject.SetActive(isYueKa);
         // Pays 10 silver per campaign cleared plus 10; 5 campaigns give 60, or 120 with the card.
-        jianlig = ( 10 * FindObjectOfType<ZhanyiSet>().max_zhanyi )+10;
+        jiangli = ( 10 * FindObjectOfType<ZhanyiSet>().max_zhanyi )+10;
         this.lingqu_btn.interactable = clickTime == 0;
         this.lingqu_btn.onClick.RemoveAllListeners();
         this.lingqu_btn.onClick.AddListener(() =>
@@ -107,13 +107,13 @@ public class FuliItem : MonoBehaviour
             this.lingqu_btn.interactable = false;
             if (title_txt.gameObject.activeSelf)
             {
-                FindObjectOfType<MainUIData>().baiyi += jianlig*2;
-                FindObjectOfType<MSGManage>().show(string.Format("闯关福利+{0}白银", jianlig * 2));
+                FindObjectOfType<MainUIData>().baiyi += jiangli*2;
+                FindObjectOfType<MSGManage>().show(string.Format("闯关福利+{0}白银", jiangli * 2));
             }
             else
             {
-                FindObjectOfType<MainUIData>().baiyi += jianlig;
-                FindObjectOfType<MSGManage>().show(string.Format("闯关福利+{0}白银", jianlig));
+                FindObjectOfType<MainUIData>().baiyi += jiangli;
+                FindObjectOfType<MSGManage>().show(string.Format("闯关福利+{0}白银", jiangli));
             }
         });
 

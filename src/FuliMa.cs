@@ -35,15 +35,15 @@ public class FuliMa : MonoBehaviour
             // Rows of datas line up with col_2s, so the index of the code picks its reward row.
             var data = Excel.sheet6.instanse.datas[Excel.sheet6.instanse.col_2s.IndexOf(ma_input.text)];
             string showTxt = "获得得";
-            System.Action<string,int> tmp = (pre,value)=> {
+            System.Action<string,int> addShowTxt = (pre,value)=> {
                // Zero amounts are left out of the message, but all five are still added below.
                if(value>0) { showTxt += $" {pre}{value}"; }
             };
-            tmp("金钱",data.col_3);
-            tmp("铁矿",data.col_4);
-            tmp("粮食",data.col_5);
-            tmp("白银",data.col_6);
-            tmp("黄金",data.col_7);
+            addShowTxt("金钱",data.col_3);
+            addShowTxt("铁矿",data.col_4);
+            addShowTxt("粮食",data.col_5);
+            addShowTxt("白银",data.col_6);
+            addShowTxt("黄金",data.col_7);
 
             FindObjectOfType<MainUIData>().jinqian += data.col_3;
             FindObjectOfType<MainUIData>().tiekuang += data.col_4;
