@@ -48,13 +48,13 @@ public class InitJianku : MonoBehaviour
     {
         // ji is a 1-based roster id, matching datas[ji - 1].
         var item = Excel.sheet0.instanse.datas[ji - 1];
-        GameObject aga = GameObject.Instantiate(prebJiang);
-        aga.transform.position = new Vector3(0, 0, 1);
-        aga.transform.SetParent(content.transform);
+        GameObject go = GameObject.Instantiate(prebJiang);
+        go.transform.position = new Vector3(0, 0, 1);
+        go.transform.SetParent(content.transform);
         // The scale is reset after parenting, because SetParent keeps the world scale by default.
-        aga.transform.localScale = new Vector3(1, 1, 1);
-        aga.name = string.Format("{0}_{1}", item.col_1, item.col_2);
-        return aga.GetComponent<Jiangku_buduiItem>();
+        go.transform.localScale = new Vector3(1, 1, 1);
+        go.name = string.Format("{0}_{1}", item.col_1, item.col_2);
+        return go.GetComponent<Jiangku_buduiItem>();
     }
 
     // Update is called once per frame
