@@ -124,13 +124,13 @@ public class ZhanYiManage : MonoBehaviour
             int min = YP.stringArrayToIntArray(zhanyi_rowdata.col_7)[0];
             int max = YP.stringArrayToIntArray(zhanyi_rowdata.col_7)[1];
             BuduiItem zhujiang = null;
-            //地方主将
+            //敌方主将
             foreach (int junshi_index in list)
             {
                 BuduiItem budui = difang_JD.addBudui(
                     junshi_index,
                     UnityEngine.Random.Range(min, max),//level
-                    0,   //data
+                    0,   //exp
                     int.MaxValue
                         );
                 // Skipped units are not counted, and the first unit actually added becomes the
@@ -147,7 +147,7 @@ public class ZhanYiManage : MonoBehaviour
                 }
             }
 
-            //地方副将
+            //敌方副将
             int n = zhanyi_rowdata.col_11 - difang_JD.GetActiveBuduiItems().Count;
             n = Mathf.Max(0, n);
             while (n > 0)
@@ -155,7 +155,7 @@ public class ZhanYiManage : MonoBehaviour
                 BuduiItem budui = difang_JD.addBudui(
                     YP.ramdon(1, Excel.sheet0.instanse.datas.Count + 1),
                     UnityEngine.Random.Range(min, max),//level
-                    0,   //data
+                    0,   //exp
                     int.MaxValue
                         );
                 // Loops until enough units are added. If addBudui keeps returning null, this never
