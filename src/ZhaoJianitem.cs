@@ -117,7 +117,7 @@ public class ZhaoJianitem : MonoBehaviour {
         chou10_btn.gameObject.SetActive(false);
         keyValues = new Dictionary<int, int>();
         bool hasStar5 = false;
-        System.Action action10 = () =>
+        System.Action chouyizhang = () =>
         {
             //抽一张
             int i = YP.ramdon(0, 100);
@@ -151,11 +151,11 @@ public class ZhaoJianitem : MonoBehaviour {
         // roll. Otherwise the tenth is forced to five stars.
         for (int i = 0; i < 9; i++)
         {
-            action10.Invoke();
+            chouyizhang.Invoke();
         }
         if(hasStar5)
         {
-            action10.Invoke();
+            chouyizhang.Invoke();
         }
         else
         {
