@@ -11,18 +11,9 @@ namespace Wind.Advertisements
         public static void Init(string appId, string appKey) { }
     }
 
-    public class Error
-    {
-        public int code;
-        public string message = "";
-        public override string ToString() => $"{code} {message}";
-    }
+    public class Error { }
 
-    public class RewardInfo
-    {
-        public bool isCompeltedView;
-        public override string ToString() => $"isCompeltedView={isCompeltedView}";
-    }
+    public class RewardInfo { }
 
     public class WindRewardVideoAdvertisement
     {
@@ -64,7 +55,7 @@ namespace Wind.Advertisements
             loaded.Remove(placementId);
             play?.Invoke(placementId);
             playEnd?.Invoke(placementId);
-            closed?.Invoke(placementId, new RewardInfo { isCompeltedView = true });
+            closed?.Invoke(placementId, new RewardInfo());
         }
     }
 }
